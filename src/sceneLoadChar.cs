@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class sceneLoadChar : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    public void LoadLevelSelect()
+    {
+        // The name must match a scene in the build settings exactly, or loading fails.
+        SceneManager.LoadScene("LevelSelection");   
+    }
+}
